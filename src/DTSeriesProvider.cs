@@ -1,0 +1,418 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Data;
+using ClassDefine;
+using MessageManager;
+
+namespace DTSeries
+{
+    public class DTSeriesProvider : IComponent
+    {
+        private DataSet p_dataset = null;
+        private TogetherSeries togerther = null;
+
+        #region IComponent 成员字段声明
+        private IDataSourceManager vDataSourceManagerImpl;
+        private Control _container;
+        private List<string> sjyidlist = null;
+        #endregion
+
+        public DTSeriesProvider()
+        {
+        }
+
+        #region 全剖面组件属性
+        private IDataSourceManager _DATASOURCEMANAGER;
+        public IDataSourceManager DATASOURCEMANAGER
+        {
+            get { return _DATASOURCEMANAGER; }
+            set { _DATASOURCEMANAGER = value; }
+        }
+
+        private string _SJYID;
+        /// <summary>
+        /// 全剖面数据源
+        /// </summary>
+        public string SJYID
+        {
+            get { return _SJYID; }
+            set { _SJYID = value; }
+        }
+        #endregion
+
+        #region IComponent 成员
+
+        public string Initialize(string parameter)
+        {
+            try
+            {
+                // The data source manager must be set through SetPropertyValue before Initialize
+                // is called. If it is null, the subscription fails silently and the loop below
+                // throws into the empty catch.
+                vDataSourceManagerImpl = DATASOURCEMANAGER;
+                p_dataset = new DataSet();
+
+                vDataSourceManagerImpl.QueryDataEvent += new QueryDataDelegate(vDataSourceManagerImpl_QueryDataEvent);
+            }
+            catch { }
+
+            #region 获得全剖面数据源
+            try
+            {
+                // Tables are added in the order of sjyidlist, and that order gives table 0, 1 and
+                // 2, so the order of names in SJYID decides which source is which. sjyidlist is
+                // set only by SetPropertyValue("sjyid"); if it is still null, the exception is
+                // swallowed and Initialize returns null.
+                for (int i = 0; i < sjyidlist.Count; i++)
+                {
+                    DataTable dt = new DataTable();
+                    BindingSource bs = (BindingSource)vDataSourceManagerImpl.GetDataSource(sjyidlist[i]);
+                    dt = (DataTable)bs.DataSource;
+                    if (dt != null)
+                    {
+                        // Each table is copied into p_dataset, so later changes to the source
+                        // table do not reach the chart until the source is queried again.
+                        p_dataset.Tables.Add(dt.Copy());
+                    }
+                    else
+                    {
+                        MessageManager.ErrorManagerBox.Show("ECSC0460001E");
+                        return "数据源加载出错";
+                    }
+                }
+                if (p_dataset == null || p_dataset.Tables.Count == 0)
+                {
+                    MessageManager.ErrorManagerBox.Show("ECSC0460002E");
+                    return "数据源加载出错";
+                }
+                // Three tables are the minimum. A fourth or later source is still added, but only
+                // the first three are checked for rows.
+                if (p_dataset.Tables.Count < 3)
+                {
+                    MessageManager.ErrorManagerBox.Show("ECSC0460003E");
+                    return "缺少数据源";
+                }
+
+                if (_container != null)
+                {
+                    // If any of the three tables is empty, no chart is built and no message is
+                    // shown. The method then falls through and returns null instead of "true".
+                    if (p_dataset.Tables[0].Rows.Count != 0 && p_dataset.Tables[1].Rows.Count != 0 && p_dataset.Tables[2].Rows.Count != 0)
+                    {
+                        togerther = new TogetherSeries(p_dataset);
+                        togerther.Parent = _container;
+                        togerther.Dock = DockStyle.Fill;
+                        togerther.EnableCursorHD(true);
+                        return "true";
+                    }
+                }
+                else
+                {
+                    MessageManager.ErrorManagerBox.Show("ECSC0460004E");
+                    return "获得容器失败";
+                }
+            }
+            catch { }
+            #endregion
+
+            return null;
+        }
+
+        public string GetEventParameter()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// This and the other size and position getters return 0 or false and show a notice when no
+        /// chart has been built yet.
+        /// </summary>
+        public int GetHandle()
+        {
+            if (togerther != null)
+                return (int)togerther.Handle;
+            else
+            {
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+                return 0;
+            }
+        }
+
+        public int GetHeight()
+        {
+            if (togerther != null)
+                return togerther.Height;
+            else
+            {
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+                return 0;
+            }
+        }
+
+        public string GetIdentifier()
+        {
+            return null;
+        }
+
+        public int GetLeft()
+        {
+            if (togerther != null)
+                return togerther.Left;
+            else
+            {
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+                return 0;
+            }
+        }
+
+        public int GetTop()
+        {
+            if (togerther != null)
+                return togerther.Top;
+            else
+            {
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+                return 0;
+            }
+        }
+
+        public bool GetVisible()
+        {
+            if (togerther != null)
+                return togerther.Visible;
+            else
+            {
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+                return false;
+            }
+        }
+
+        public int GetWidth()
+        {
+            if (togerther != null)
+                return togerther.Width;
+            else
+            {
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+                return 0;
+            }
+        }
+
+        public string Invoke(string methodName, string parameter)
+        {
+            return null;
+        }
+
+        public void Position(int left, int top)
+        {
+            if (togerther != null)
+            {
+                togerther.Left = left;
+                togerther.Top = top;
+            }
+            else
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+        }
+
+        /// <summary>
+        /// This has no null check, unlike the getters above, so it is only usable after a chart has
+        /// been built.
+        /// </summary>
+        public void Redraw()
+        {
+            togerther.Update();
+        }
+
+        public void Resize(int width, int height)
+        {
+            if (togerther != null)
+            {
+                togerther.Width = width;
+                togerther.Height = height;
+            }
+            else
+                NormalManagerBox.Show("未得到全剖面窗体实例");
+        }
+
+        public void SetContainer(Control container)
+        {
+            if (container != null)
+            {
+                _container = container;
+
+            }
+        }
+
+        public void SetHandle(int Handle)
+        {
+        }
+
+        public string SetPropertyValue(string PropertyName, object PropertyValue)
+        {
+            if (PropertyName == null || PropertyValue == null)
+                return null;
+            // Property names are matched case-insensitively. Unknown names are ignored, but the
+            // method still returns "true".
+            switch (PropertyName.ToLower())
+            {
+                case "sjyid":
+                    SJYID = PropertyValue.ToString();
+                    sjyidlist = StrToDataPoint(SJYID);
+                    break;
+                case "datasourcemanager":
+                    this.DATASOURCEMANAGER = (IDataSourceManager)PropertyValue;
+                    break;
+            }
+
+            return "true";
+        }
+
+        public void SetVisible(bool visible)
+        {
+            togerther.Visible = visible;
+        }
+
+        #endregion
+
+        private void vDataSourceManagerImpl_QueryDataEvent(object sender, QueryDataEventArgs e)
+        {
+            try
+            {
+                // Contains is a substring test on the raw SJYID string, not a match against
+                // sjyidlist. A source whose name appears inside another listed name therefore also
+                // triggers a reload.
+                if (SJYID.Contains(e.DataSourceName))
+                {
+                    // The tables are cleared only once three have been collected. The first query
+                    // after a full set starts a new set, and each later query adds to it until
+                    // three are present again. Example: with 3 tables held, query A clears them
+                    // and adds A (count 1, return); B makes 2; C makes 3 and the chart is rebuilt.
+                    if (p_dataset.Tables.Count >= 3)
+                    {
+                        p_dataset.Tables.Clear();
+                    }
+                    DataTable dt = new DataTable();
+                    BindingSource bs = (BindingSource)vDataSourceManagerImpl.GetDataSource(e.DataSourceName);
+                    dt = (DataTable)bs.DataSource;
+                    if (dt != null)
+                    {
+                        p_dataset.Tables.Add(dt.Copy());
+                        // The chart is redrawn only when exactly three tables are present. With
+                        // more listed sources the count never equals three after a reload, so the
+                        // chart does not redraw.
+                        if (p_dataset.Tables.Count != 3)
+                        {
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        MessageManager.ErrorManagerBox.Show("ECSC0460001E");
+                        return;
+                    }
+
+                }
+                else
+                {
+                    MessageManager.ErrorManagerBox.Show("ECSC0460005E");
+                    return;
+                }
+                if (p_dataset == null || p_dataset.Tables.Count == 0)
+                {
+                    MessageManager.ErrorManagerBox.Show("ECSC0460002E");
+                }
+                else if (p_dataset.Tables.Count < 3)
+                {
+                    MessageManager.ErrorManagerBox.Show("ECSC0460003E");
+                }
+                else
+                {
+
+                    if (_container != null)
+                    {
+                        // All three empty is reported as a load error. A single empty table gets
+                        // its own notice: table 0 is the left list, table 1 the right list and
+                        // table 2 the curve.
+                        if (p_dataset.Tables[0].Rows.Count == 0 && p_dataset.Tables[1].Rows.Count == 0 && p_dataset.Tables[2].Rows.Count == 0)
+                        {
+                            MessageManager.ErrorManagerBox.Show("ECSC0460002E");
+                        }
+                        else if (p_dataset.Tables[0].Rows.Count == 0)
+                        {
+                            NormalManagerBox.Show("提示信息", "左列表无数据", NormalManagerButtons.OK);
+                        }
+                        else if (p_dataset.Tables[1].Rows.Count == 0)
+                        {
+                            NormalManagerBox.Show("提示信息", "右列表无数据", NormalManagerButtons.OK);
+                        }
+                        else if (p_dataset.Tables[2].Rows.Count == 0)
+                        {
+                            NormalManagerBox.Show("提示信息", "曲线无数据", NormalManagerButtons.OK);
+                        }
+                        else
+                        {
+                            // The old chart and any other child of the container are removed
+                            // before the new TogetherSeries is attached, so only one chart is
+                            // docked in the container.
+                            _container.Controls.Clear();
+                            togerther = new TogetherSeries(p_dataset);
+                            togerther.Parent = _container;
+                            togerther.Dock = DockStyle.Fill;
+                            togerther.EnableCursorHD(true);
+                        }
+                    }
+                    else
+                    {
+                        MessageManager.ErrorManagerBox.Show("ECSC0460004E");
+
+                    }
+                }
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Splits the string on commas and keeps empty entries. Example: "a,,b" gives "a", "" and
+        /// "b". The trailing comma appended below makes the final segment be added too.
+        /// </summary>
+        private List<string> StrToDataPoint(string str)
+        {
+            // On null input this concatenation yields ",", which is a single empty entry.
+            str = str + ",";
+            //将字符按逗号分割
+            int j = 0;
+            int ss = 0;
+            List<string> dbstr = new List<string>();
+            if (str != null && !str.Equals(""))
+            {
+                for (int i = 0; i < str.Length; i++)
+                {
+                    if (str.Substring(i, 1).Equals(","))
+                    {
+                        if (j == 0)
+                        {
+                            string sss;
+                            sss = str.Substring(0, i).ToString();
+                            dbstr.Add(sss);
+                            ss = i;
+                            j++;
+
+                        }
+                        else
+                        {
+                            string sss;
+                            sss = str.Substring(ss + 1, i - ss - 1);
+                            dbstr.Add(sss);
+                            ss = i;
+                            j++;
+                        }
+
+                    }
+
+                }
+            }
+            return dbstr;
+        }
+    }
+}
