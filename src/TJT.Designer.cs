@@ -1,7 +1,6 @@
 namespace DTSeries
 {
     using ClassDefine;
-    using DevExpress.XtraEditors;
     using MessageManager;
     using Steema.TeeChart;
     using Steema.TeeChart.Drawing;
