@@ -359,4 +359,48 @@ namespace DTSeries
 
         #endregion
     }
+    /// <summary>
+    /// FastLine series that TJT.changeChartStyle creates for the "fastline" style.
+    /// </summary>
+    class MyFastLine : Steema.TeeChart.Styles.FastLine
+    {
+        private Steema.TeeChart.TChart tChart = null;
+        public MyFastLine(Steema.TeeChart.TChart vtchart)
+        {
+            tChart = vtchart;
+        }
+    }
+    /// <summary>
+    /// Bezier series that TJT.changeChartStyle creates for the "bezier" style.
+    /// </summary>
+    class MyBezier : Steema.TeeChart.Styles.Bezier
+    {
+        private Steema.TeeChart.TChart tChart = null;
+        public MyBezier(Steema.TeeChart.TChart vtchart)
+        {
+            tChart = vtchart;
+        }
+    }
+    /// <summary>
+    /// Area series that TJT.changeChartStyle creates for the "area" style.
+    /// </summary>
+    class MyArea : Steema.TeeChart.Styles.Area
+    {
+        private Steema.TeeChart.TChart tChart = null;
+        public MyArea(Steema.TeeChart.TChart vtchart)
+        {
+            tChart = vtchart;
+        }
+    }
+    /// <summary>
+    /// Points series that TJT.changeChartStyle creates for the "points" style.
+    /// </summary>
+    class MyPoint : Steema.TeeChart.Styles.Points
+    {
+        private Steema.TeeChart.TChart tChart = null;
+        public MyPoint(Steema.TeeChart.TChart vtchart)
+        {
+            tChart = vtchart;
+        }
+    }
 }

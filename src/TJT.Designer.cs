@@ -450,12 +450,15 @@ namespace DTSeries
         {
             DataSet dataSet = new DataSet();
             DataSet set2 = this.dataSet1;
-            
-            set2.Tables[0].Columns["wellno"].ColumnName = "井号";
-            set2.Tables[0].Columns["x"].ColumnName = "日期";
-            set2.Tables[0].Columns["y1"].ColumnName = "日配注能力";
-            set2.Tables[0].Columns["y2"].ColumnName = "月注水量";
-            set2.Tables[0].Columns["y3"].ColumnName = "累计注水量";
+            // The chart's own data (日期 and its value columns, as SetData takes them) keeps its names.
+            if (set2.Tables[0].Columns.Contains("wellno"))
+            {
+                set2.Tables[0].Columns["wellno"].ColumnName = "井号";
+                set2.Tables[0].Columns["x"].ColumnName = "日期";
+                set2.Tables[0].Columns["y1"].ColumnName = "日配注能力";
+                set2.Tables[0].Columns["y2"].ColumnName = "月注水量";
+                set2.Tables[0].Columns["y3"].ColumnName = "累计注水量";
+            }
             this.dataSet1 = set2;
 
             chartData chartData = new chartData(set2);
@@ -620,7 +623,7 @@ namespace DTSeries
                 this.tChart1.Axes.Bottom.AutomaticMaximum = true;
                 for (int i = (vdata.Tables[0].Columns["日期"]).Ordinal + 1; i < vdata.Tables[0].Columns.Count; i++)
                 {
-                    Line line = new Line();
+                    Line line = new MyLine(this.tChart1);
                     line.ColorEach = false;
                     line.LinePen.Width = 2;
                     line.Marks.Callout.ArrowHead = ArrowHeadStyles.None;
