@@ -111,12 +111,12 @@ namespace DTSeries
                 //时间只列出年月日
                 if (dt.Columns[j].DataType == typeof(DateTime))
                 {                
-                    DateTime DT = Convert.ToDateTime(dt.Rows[1][j].ToString());
+                    DateTime DT = Convert.ToDateTime(dt.Rows[0][j].ToString());
                     datalabel.Text = DT.ToString("yyyy-M-d");
                 }
                 else
                 {
-                    datalabel.Text = dt.Rows[1][j].ToString();
+                    datalabel.Text = dt.Rows[0][j].ToString();
                 }
                 n = num + 1 + j;
                 this.tableLayoutPanel1.Controls.Add(datalabel, 1, n);              
