@@ -333,6 +333,8 @@ namespace DTSeries
             item7.DropDown.Items.Add(item19);
             ToolStripMenuItem item20 = new ToolStripMenuItem("图右方(V)");
             item7.DropDown.Items.Add(item20);
+            ToolStripMenuItem item25 = new ToolStripMenuItem("不显示(Z)");
+            item7.DropDown.Items.Add(item25);
             item7.DropDownItemClicked += new ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
 
             ToolStripMenuItem item21 = new ToolStripMenuItem("X轴倒序(X)");

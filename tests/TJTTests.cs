@@ -85,6 +85,10 @@ namespace DTSeries.Tests
             Assert.Equal(LegendAlignments.Left, chart.Legend.Alignment);
             TestHost.MenuItem(tjt, "图例位置(K)", "图下方(Y)").PerformClick();
             Assert.Equal(LegendAlignments.Bottom, chart.Legend.Alignment);
+            TestHost.MenuItem(tjt, "图例位置(K)", "不显示(Z)").PerformClick();
+            Assert.False(chart.Legend.Visible);
+            TestHost.MenuItem(tjt, "图例位置(K)", "显示(Z)").PerformClick();
+            Assert.True(chart.Legend.Visible);
 
             TestHost.MenuItem(tjt, "轴倒序(T)", "X轴倒序(X)").PerformClick();
             TestHost.MenuItem(tjt, "轴倒序(T)", "Y轴倒序(Y)").PerformClick();
