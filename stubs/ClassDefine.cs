@@ -12,7 +12,7 @@ namespace ClassDefine
             DataSourceName = dataSourceName;
         }
 
-        public string DataSourceName { get; set; }
+        public string DataSourceName { get; private set; }
     }
 
     public delegate void QueryDataDelegate(object sender, QueryDataEventArgs e);

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Steema.TeeChart.Export;
 using Steema.TeeChart.Styles;
 using Steema.TeeChart.Tools;
 

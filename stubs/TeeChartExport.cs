@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
-using System.Windows.Forms;
 using System.Xml;
 using Steema.TeeChart.Export;
 using Steema.TeeChart.Styles;

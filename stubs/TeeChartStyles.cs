@@ -10,7 +10,7 @@ using Steema.TeeChart.Drawing;
 
 namespace Steema.TeeChart.Drawing
 {
-    public enum ArrowHeadStyles { None, Line, Solid }
+    public enum ArrowHeadStyles { None }
 
     public class ChartBrush
     {
@@ -20,9 +20,9 @@ namespace Steema.TeeChart.Drawing
 
 namespace Steema.TeeChart.Styles
 {
-    public enum ValueListOrder { None, Ascending, Descending }
+    public enum ValueListOrder { None, Ascending }
 
-    public enum PointerStyles { Rectangle, Circle, Triangle }
+    public enum PointerStyles { Rectangle, Circle }
 
     public class ValueList
     {

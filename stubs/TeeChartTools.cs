@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Steema.TeeChart.Tools
 {
-    public enum CursorToolStyles { Horizontal, Vertical, Both }
+    public enum CursorToolStyles { Vertical }
 
     public class CursorChangeEventArgs : EventArgs
     {
