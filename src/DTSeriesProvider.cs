@@ -49,7 +49,7 @@ namespace DTSeries
             {
                 // The data source manager must be set through SetPropertyValue before Initialize
                 // is called. If it is null, the subscription fails silently and the loop below
-                // throws into the empty catch.
+                // throws; Initialize then returns the exception's message.
                 vDataSourceManagerImpl = DATASOURCEMANAGER;
                 p_dataset = new DataSet();
 
@@ -62,8 +62,8 @@ namespace DTSeries
             {
                 // Tables are added in the order of sjyidlist, and that order gives table 0, 1 and
                 // 2, so the order of names in SJYID decides which source is which. sjyidlist is
-                // set only by SetPropertyValue("sjyid"); if it is still null, the exception is
-                // swallowed and Initialize returns null.
+                // set only by SetPropertyValue("sjyid"); if it is still null, Initialize returns
+                // the exception's message.
                 for (int i = 0; i < sjyidlist.Count; i++)
                 {
                     DataTable dt = new DataTable();
@@ -113,7 +113,10 @@ namespace DTSeries
                     return "获得容器失败";
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
             #endregion
 
             return null;
@@ -215,13 +218,12 @@ namespace DTSeries
                 NormalManagerBox.Show("未得到全剖面窗体实例");
         }
 
-        /// <summary>
-        /// This has no null check, unlike the getters above, so it is only usable after a chart has
-        /// been built.
-        /// </summary>
         public void Redraw()
         {
-            togerther.Update();
+            if (togerther != null)
+                togerther.Update();
+            else
+                NormalManagerBox.Show("未得到全剖面窗体实例");
         }
 
         public void Resize(int width, int height)
@@ -270,7 +272,10 @@ namespace DTSeries
 
         public void SetVisible(bool visible)
         {
-            togerther.Visible = visible;
+            if (togerther != null)
+                togerther.Visible = visible;
+            else
+                NormalManagerBox.Show("未得到全剖面窗体实例");
         }
 
         #endregion
@@ -279,29 +284,24 @@ namespace DTSeries
         {
             try
             {
-                // Contains is a substring test on the raw SJYID string, not a match against
-                // sjyidlist. A source whose name appears inside another listed name therefore also
-                // triggers a reload.
-                if (SJYID.Contains(e.DataSourceName))
+                int index = sjyidlist.IndexOf(e.DataSourceName);
+                if (index >= 0)
                 {
-                    // The tables are cleared only once three have been collected. The first query
-                    // after a full set starts a new set, and each later query adds to it until
-                    // three are present again. Example: with 3 tables held, query A clears them
-                    // and adds A (count 1, return); B makes 2; C makes 3 and the chart is rebuilt.
-                    if (p_dataset.Tables.Count >= 3)
-                    {
-                        p_dataset.Tables.Clear();
-                    }
                     DataTable dt = new DataTable();
                     BindingSource bs = (BindingSource)vDataSourceManagerImpl.GetDataSource(e.DataSourceName);
                     dt = (DataTable)bs.DataSource;
                     if (dt != null)
                     {
-                        p_dataset.Tables.Add(dt.Copy());
-                        // The chart is redrawn only when exactly three tables are present. With
-                        // more listed sources the count never equals three after a reload, so the
-                        // chart does not redraw.
-                        if (p_dataset.Tables.Count != 3)
+                        // The queried table takes its source's place in the order of sjyidlist and
+                        // the other tables stay; a source not loaded yet is added at the end.
+                        DataSet set = new DataSet();
+                        for (int i = 0; i < p_dataset.Tables.Count; i++)
+                            set.Tables.Add(i == index ? dt.Copy() : p_dataset.Tables[i].Copy());
+                        if (index >= p_dataset.Tables.Count)
+                            set.Tables.Add(dt.Copy());
+                        p_dataset = set;
+                        // The chart is redrawn once at least three tables are present.
+                        if (p_dataset.Tables.Count < 3)
                         {
                             return;
                         }
@@ -352,9 +352,11 @@ namespace DTSeries
                         }
                         else
                         {
-                            // The old chart and any other child of the container are removed
-                            // before the new TogetherSeries is attached, so only one chart is
-                            // docked in the container.
+                            // The old chart is disposed and any other child of the container is
+                            // removed before the new TogetherSeries is attached, so only one chart
+                            // is docked in the container.
+                            if (togerther != null)
+                                togerther.Dispose();
                             _container.Controls.Clear();
                             togerther = new TogetherSeries(p_dataset);
                             togerther.Parent = _container;
@@ -369,7 +371,10 @@ namespace DTSeries
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                NormalManagerBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

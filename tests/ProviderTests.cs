@@ -68,7 +68,7 @@ namespace DTSeries.Tests
         }
 
         [Fact]
-        public void Requery_RebuildsAfterTheThirdSource_RefusesUnknownNames_KeepsTheChartWithoutCurves()
+        public void Requery_OfOneSourceRebuildsWithTheOthersKept_RefusesUnknownNames_KeepsTheChartWithoutCurves()
         {
             Panel container = TestHost.Container();
             TestSourceManager manager = TestHost.Sources(TestHost.Curve(0));
@@ -76,19 +76,17 @@ namespace DTSeries.Tests
             TogetherSeries first = Shown(container);
 
             manager.Tables["curve"] = TestHost.Curve(100);
-            manager.Query("left");
-            manager.Query("right");
-            Assert.Same(first, Shown(container));
             manager.Query("curve");
             TogetherSeries second = Shown(container);
             Assert.NotSame(first, second);
             Assert.Equal(100, Charts(second)[0].tChart1.Series[0].YValues[0]);
+            Assert.Contains("井号", Texts(List(second, DockStyle.Left)));
+            Assert.Contains("含水率", Texts(List(second, DockStyle.Right)));
 
             Assert.Contains("ECSC0460005E", TestHost.Errors(() => manager.Query("wells")));
 
             manager.Tables["curve"] = TestHost.Curve(0).Clone();
-            string errors = TestHost.Errors(() => Sources.Split(',').ToList().ForEach(manager.Query));
-            Assert.Contains("曲线无数据", errors);
+            Assert.Contains("曲线无数据", TestHost.Errors(() => manager.Query("curve")));
             Assert.Same(second, Shown(container));
         }
 
@@ -100,6 +98,8 @@ namespace DTSeries.Tests
             int width = -1;
             Assert.Contains("未得到全剖面窗体实例", TestHost.Errors(() => width = provider.GetWidth()));
             Assert.Equal(0, width);
+            Assert.Contains("未得到全剖面窗体实例", TestHost.Errors(() => provider.SetVisible(false)));
+            Assert.Contains("未得到全剖面窗体实例", TestHost.Errors(() => provider.Redraw()));
 
             provider.Initialize("");
             // The chart fills the container; a host that places it itself holds the container's layout.
