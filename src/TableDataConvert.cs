@@ -142,8 +142,8 @@ namespace DTSeries
             {              
                 StringAll = dt.Columns[i].ColumnName.ToString();
                 int tag = 0;
-                // Every "|" in a name adds a prefix, so "A|x|y" yields both "A" and "A|x". The
-                // duplicates are removed later.
+                // Only the first "|" in a name gives its prefix, so "A|x|y" yields "A", as
+                // DataConvert groups it. The duplicates are removed later.
                 for (int j = 0; j < StringAll.Length; j++)
                 {
                     //判断“|”出现的字符串位置，截取前面字符串。tag标记是否存在。          
@@ -152,6 +152,7 @@ namespace DTSeries
                         StringFront = StringAll.Substring(0, j).ToString();
                         StringFrontList.Add(StringFront);
                         tag++;
+                        break;
                     }
                 }
                 if (tag == 0)

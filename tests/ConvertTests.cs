@@ -20,7 +20,7 @@ namespace DTSeries.Tests
 
             DataSet grouped = new TableDataConvert().DataConvert(source);
 
-            Assert.Equal(new[] { "日期", "A", "B", "A|y" }, grouped.Tables.Cast<DataTable>().Select(t => t.TableName));
+            Assert.Equal(new[] { "日期", "A", "B" }, grouped.Tables.Cast<DataTable>().Select(t => t.TableName));
             Assert.Equal(typeof(DateTime), grouped.Tables[0].Columns["日期"].DataType);
             Assert.Equal(TestHost.Dates[3], grouped.Tables[0].Rows[3]["日期"]);
             Assert.Equal(new[] { "x", "y|z" }, Columns(grouped.Tables["A"]));
