@@ -463,7 +463,8 @@ namespace DTSeries
             }
             this.dataSet1 = set2;
 
-            chartData chartData = new chartData(set2);
+            // 修改数据 (type 0) edits the data; 显示数据 (type 1) only shows it.
+            chartData chartData = new chartData(set2, type == 1);
             chartData.Show();
         }
 
