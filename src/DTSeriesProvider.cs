@@ -10,7 +10,7 @@ namespace DTSeries
     public class DTSeriesProvider : IComponent
     {
         private DataSet p_dataset = null;
-        private TogetherSeries togerther = null;
+        private TogetherSeries together = null;
 
         #region IComponent 成员字段声明
         private IDataSourceManager vDataSourceManagerImpl;
@@ -100,10 +100,10 @@ namespace DTSeries
                     // shown. The method then falls through and returns null instead of "true".
                     if (p_dataset.Tables[0].Rows.Count != 0 && p_dataset.Tables[1].Rows.Count != 0 && p_dataset.Tables[2].Rows.Count != 0)
                     {
-                        togerther = new TogetherSeries(p_dataset);
-                        togerther.Parent = _container;
-                        togerther.Dock = DockStyle.Fill;
-                        togerther.EnableCursorHD(true);
+                        together = new TogetherSeries(p_dataset);
+                        together.Parent = _container;
+                        together.Dock = DockStyle.Fill;
+                        together.EnableCursorHD(true);
                         return "true";
                     }
                 }
@@ -133,8 +133,8 @@ namespace DTSeries
         /// </summary>
         public int GetHandle()
         {
-            if (togerther != null)
-                return (int)togerther.Handle;
+            if (together != null)
+                return (int)together.Handle;
             else
             {
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -144,8 +144,8 @@ namespace DTSeries
 
         public int GetHeight()
         {
-            if (togerther != null)
-                return togerther.Height;
+            if (together != null)
+                return together.Height;
             else
             {
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -160,8 +160,8 @@ namespace DTSeries
 
         public int GetLeft()
         {
-            if (togerther != null)
-                return togerther.Left;
+            if (together != null)
+                return together.Left;
             else
             {
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -171,8 +171,8 @@ namespace DTSeries
 
         public int GetTop()
         {
-            if (togerther != null)
-                return togerther.Top;
+            if (together != null)
+                return together.Top;
             else
             {
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -182,8 +182,8 @@ namespace DTSeries
 
         public bool GetVisible()
         {
-            if (togerther != null)
-                return togerther.Visible;
+            if (together != null)
+                return together.Visible;
             else
             {
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -193,8 +193,8 @@ namespace DTSeries
 
         public int GetWidth()
         {
-            if (togerther != null)
-                return togerther.Width;
+            if (together != null)
+                return together.Width;
             else
             {
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -209,10 +209,10 @@ namespace DTSeries
 
         public void Position(int left, int top)
         {
-            if (togerther != null)
+            if (together != null)
             {
-                togerther.Left = left;
-                togerther.Top = top;
+                together.Left = left;
+                together.Top = top;
             }
             else
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -220,18 +220,18 @@ namespace DTSeries
 
         public void Redraw()
         {
-            if (togerther != null)
-                togerther.Update();
+            if (together != null)
+                together.Update();
             else
                 NormalManagerBox.Show("未得到全剖面窗体实例");
         }
 
         public void Resize(int width, int height)
         {
-            if (togerther != null)
+            if (together != null)
             {
-                togerther.Width = width;
-                togerther.Height = height;
+                together.Width = width;
+                together.Height = height;
             }
             else
                 NormalManagerBox.Show("未得到全剖面窗体实例");
@@ -272,8 +272,8 @@ namespace DTSeries
 
         public void SetVisible(bool visible)
         {
-            if (togerther != null)
-                togerther.Visible = visible;
+            if (together != null)
+                together.Visible = visible;
             else
                 NormalManagerBox.Show("未得到全剖面窗体实例");
         }
@@ -355,13 +355,13 @@ namespace DTSeries
                             // The old chart is disposed and any other child of the container is
                             // removed before the new TogetherSeries is attached, so only one chart
                             // is docked in the container.
-                            if (togerther != null)
-                                togerther.Dispose();
+                            if (together != null)
+                                together.Dispose();
                             _container.Controls.Clear();
-                            togerther = new TogetherSeries(p_dataset);
-                            togerther.Parent = _container;
-                            togerther.Dock = DockStyle.Fill;
-                            togerther.EnableCursorHD(true);
+                            together = new TogetherSeries(p_dataset);
+                            together.Parent = _container;
+                            together.Dock = DockStyle.Fill;
+                            together.EnableCursorHD(true);
                         }
                     }
                     else
