@@ -66,9 +66,8 @@ namespace DTSeries
                 // the exception's message.
                 for (int i = 0; i < sjyidlist.Count; i++)
                 {
-                    DataTable dt = new DataTable();
                     BindingSource bs = (BindingSource)vDataSourceManagerImpl.GetDataSource(sjyidlist[i]);
-                    dt = (DataTable)bs.DataSource;
+                    DataTable dt = (DataTable)bs.DataSource;
                     if (dt != null)
                     {
                         // Each table is copied into p_dataset, so later changes to the source
@@ -260,7 +259,7 @@ namespace DTSeries
             {
                 case "sjyid":
                     SJYID = PropertyValue.ToString();
-                    sjyidlist = StrToDataPoint(SJYID);
+                    sjyidlist = SplitOnCommas(SJYID);
                     break;
                 case "datasourcemanager":
                     this.DATASOURCEMANAGER = (IDataSourceManager)PropertyValue;
@@ -287,9 +286,8 @@ namespace DTSeries
                 int index = sjyidlist.IndexOf(e.DataSourceName);
                 if (index >= 0)
                 {
-                    DataTable dt = new DataTable();
                     BindingSource bs = (BindingSource)vDataSourceManagerImpl.GetDataSource(e.DataSourceName);
-                    dt = (DataTable)bs.DataSource;
+                    DataTable dt = (DataTable)bs.DataSource;
                     if (dt != null)
                     {
                         // The queried table takes its source's place in the order of sjyidlist and
@@ -381,14 +379,14 @@ namespace DTSeries
         /// Splits the string on commas and keeps empty entries. Example: "a,,b" gives "a", "" and
         /// "b". The trailing comma appended below makes the final segment be added too.
         /// </summary>
-        private List<string> StrToDataPoint(string str)
+        private List<string> SplitOnCommas(string str)
         {
             // On null input this concatenation yields ",", which is a single empty entry.
             str = str + ",";
             //将字符按逗号分割
             int j = 0;
-            int ss = 0;
-            List<string> dbstr = new List<string>();
+            int lastComma = 0;
+            List<string> parts = new List<string>();
             if (str != null && !str.Equals(""))
             {
                 for (int i = 0; i < str.Length; i++)
@@ -397,19 +395,15 @@ namespace DTSeries
                     {
                         if (j == 0)
                         {
-                            string sss;
-                            sss = str.Substring(0, i).ToString();
-                            dbstr.Add(sss);
-                            ss = i;
+                            parts.Add(str.Substring(0, i));
+                            lastComma = i;
                             j++;
 
                         }
                         else
                         {
-                            string sss;
-                            sss = str.Substring(ss + 1, i - ss - 1);
-                            dbstr.Add(sss);
-                            ss = i;
+                            parts.Add(str.Substring(lastComma + 1, i - lastComma - 1));
+                            lastComma = i;
                             j++;
                         }
 
@@ -417,7 +411,7 @@ namespace DTSeries
 
                 }
             }
-            return dbstr;
+            return parts;
         }
     }
 }
