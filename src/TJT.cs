@@ -110,7 +110,6 @@ namespace DTSeries
                 destinationSeries.YValues.DataMember = sourceSeries.YValues.DataMember;
                 this.tChart1.Series.Remove(series[i]);
                 this.tChart1.Series.Add(destinationSeries);
-                Points points = new Points();
                 this.isClearAxisLabels = false;
             }
         }
@@ -377,12 +376,12 @@ namespace DTSeries
                         dialog.ShowDialog();
                         if (dialog.FileName != "")
                         {
-                            DataExport export2 = new DataExport(this.tChart1.Chart);
-                            export2.XML.IncludeHeader = true;
-                            export2.XML.IncludeSeriesTitle = true;
-                            export2.XML.IncludeIndex = true;
-                            export2.XML.IncludeLabels = true;
-                            export2.XML.Save(dialog.FileName);
+                            DataExport export = new DataExport(this.tChart1.Chart);
+                            export.XML.IncludeHeader = true;
+                            export.XML.IncludeSeriesTitle = true;
+                            export.XML.IncludeIndex = true;
+                            export.XML.IncludeLabels = true;
+                            export.XML.Save(dialog.FileName);
                         }
                         return;
                     }
@@ -596,11 +595,11 @@ namespace DTSeries
                 }
                 else
                 {
-                    MyFastLine line2 = this.tChart1.Series[i] as MyFastLine;
-                    if (line2 != null)
+                    MyFastLine fastLine = this.tChart1.Series[i] as MyFastLine;
+                    if (fastLine != null)
                     {
-                        line2.LinePen.Width = weight;
-                        line2.LinePen.EndCap = LineCap.Round;
+                        fastLine.LinePen.Width = weight;
+                        fastLine.LinePen.EndCap = LineCap.Round;
                         continue;
                     }
                     MyBezier bezier = this.tChart1.Series[i] as MyBezier;
