@@ -19,7 +19,7 @@ namespace DTSeries
 
     public class TJT : UserControl
     {
-        private List<string> aixname;
+        private List<string> axisNames;
         private IContainer components = null;
         private ContextMenuStrip contextMenuStrip1;
         private DataSet dataSet1;
@@ -422,8 +422,7 @@ namespace DTSeries
             this.tChart1.Axes.Right.Grid.Visible = false;
             this.tChart1.Cursor = Cursors.Default;
             this.tChart1.Dock = DockStyle.Fill;
-            Header header = this.tChart1.Header;
-            header.Lines = new string[] { "" };
+            this.tChart1.Header.Lines = new string[] { "" };
             this.tChart1.Legend.Alignment = LegendAlignments.Top;
             this.tChart1.Legend.TopLeftPos = 25;
             this.tChart1.Location = new Point(0, 0);
@@ -449,21 +448,18 @@ namespace DTSeries
 
         private void operateSeriesData(int type)
         {
-            DataSet dataSet = new DataSet();
-            DataSet set2 = this.dataSet1;
             // The chart's own data (日期 and its value columns, as SetData takes them) keeps its names.
-            if (set2.Tables[0].Columns.Contains("wellno"))
+            if (this.dataSet1.Tables[0].Columns.Contains("wellno"))
             {
-                set2.Tables[0].Columns["wellno"].ColumnName = "井号";
-                set2.Tables[0].Columns["x"].ColumnName = "日期";
-                set2.Tables[0].Columns["y1"].ColumnName = "日配注能力";
-                set2.Tables[0].Columns["y2"].ColumnName = "月注水量";
-                set2.Tables[0].Columns["y3"].ColumnName = "累计注水量";
+                this.dataSet1.Tables[0].Columns["wellno"].ColumnName = "井号";
+                this.dataSet1.Tables[0].Columns["x"].ColumnName = "日期";
+                this.dataSet1.Tables[0].Columns["y1"].ColumnName = "日配注能力";
+                this.dataSet1.Tables[0].Columns["y2"].ColumnName = "月注水量";
+                this.dataSet1.Tables[0].Columns["y3"].ColumnName = "累计注水量";
             }
-            this.dataSet1 = set2;
 
             // 修改数据 (type 0) edits the data; 显示数据 (type 1) only shows it.
-            chartData chartData = new chartData(set2, type == 1);
+            chartData chartData = new chartData(this.dataSet1, type == 1);
             chartData.Show();
         }
 
@@ -512,7 +508,7 @@ namespace DTSeries
             }
         }
 
-        private void SetSerivesDate(Points points, DataTable vtable)
+        private void SetSeriesData(Points points, DataTable vtable)
         {
             try
             {
@@ -618,8 +614,7 @@ namespace DTSeries
 
             if (vdata.Tables[0].Columns.Count == 3)
             {
-                this.aixname = new List<string>();
-                string aixname = "";
+                this.axisNames = new List<string>();
                 this.tChart1.Axes.Bottom.Automatic = true;
                 this.tChart1.Axes.Bottom.AutomaticMinimum = true;
                 this.tChart1.Axes.Bottom.AutomaticMaximum = true;
@@ -641,13 +636,12 @@ namespace DTSeries
                     line.Pointer.Style = PointerStyles.Circle;
                     line.Pointer.VertSize = 2;
                     line.Pointer.Visible = true;
-                    line.Title = vdata.Tables[0].Columns[i].ColumnName.ToString();
+                    line.Title = vdata.Tables[0].Columns[i].ColumnName;
                     line.XValues.DateTime = true;
-                    line.XValues.DataMember = vdata.Tables[0].Columns["日期"].ColumnName.ToString();
+                    line.XValues.DataMember = vdata.Tables[0].Columns["日期"].ColumnName;
                     line.XValues.Order = ValueListOrder.Ascending;
-                    line.YValues.DataMember = vdata.Tables[0].Columns[i].ColumnName.ToString();
-                    aixname = vdata.Tables[0].Columns[i].ColumnName.ToString();
-                    this.aixname.Add(aixname);
+                    line.YValues.DataMember = vdata.Tables[0].Columns[i].ColumnName;
+                    this.axisNames.Add(vdata.Tables[0].Columns[i].ColumnName);
                     this.linelist.Add(line);
                     this.tChart1.Series.Add(line);
                 }
@@ -694,7 +688,7 @@ namespace DTSeries
                 this.tChart1.Axes.Bottom.MaximumOffset = 2;
                 this.tChart1.Axes.Bottom.MinimumOffset = 1;
                 this.tChart1.Axes.Left.Visible = true;
-                this.tChart1.Axes.Left.Title.Caption = this.aixname[0];
+                this.tChart1.Axes.Left.Title.Caption = this.axisNames[0];
                 this.tChart1.Axes.Left.Automatic = true;
                 this.tChart1.Axes.Left.AutomaticMaximum = true;
                 this.tChart1.Axes.Left.AutomaticMinimum = true;
@@ -703,7 +697,7 @@ namespace DTSeries
 
                 this.tChart1.Axes.Right.Visible = true;
                 this.tChart1.Axes.Right.Automatic = true;
-                this.tChart1.Axes.Right.Title.Caption = this.aixname[1];
+                this.tChart1.Axes.Right.Title.Caption = this.axisNames[1];
                 this.tChart1.Axes.Right.AutomaticMaximum = true;
                 this.tChart1.Axes.Right.AutomaticMinimum = true;
                 this.tChart1.Axes.Right.Labels.CustomSize = 45;
