@@ -38,55 +38,55 @@ namespace DTSeries
                     // decides between a pair and a trailing single column.
                     if (i < dt.Columns.Count && j < dt.Columns.Count)
                     {
-                        tempColumnName = dt.Columns[i].ColumnName.ToString();
-                        tempColumnName2 = dt.Columns[j].ColumnName.ToString();
+                        tempColumnName = dt.Columns[i].ColumnName;
+                        tempColumnName2 = dt.Columns[j].ColumnName;
                         table.Columns.Add(tempColumnName, typeof(double));
                         table.Columns.Add(tempColumnName2, typeof(double));
 
-                        for (int in1 = 0; in1 < dt.Rows.Count; in1++)
+                        for (int row = 0; row < dt.Rows.Count; row++)
                         {
                             tempValue = 0;
                             tempValue2 = 0;
                             // Blank or DBNull cells (DBNull prints as an empty string) become 0;
                             // any other text must parse as a double.
-                            if (dt.Rows[in1][i].ToString() == null || dt.Rows[in1][i].ToString() == "")
+                            if (dt.Rows[row][i].ToString() == null || dt.Rows[row][i].ToString() == "")
                             {
                                 tempValue = 0;
                             }
                             else
                             {
-                                tempValue = Convert.ToDouble(dt.Rows[in1][i].ToString());
+                                tempValue = Convert.ToDouble(dt.Rows[row][i].ToString());
                             }
-                            if (dt.Rows[in1][j].ToString() == null || dt.Rows[in1][j].ToString() == "")
+                            if (dt.Rows[row][j].ToString() == null || dt.Rows[row][j].ToString() == "")
                             {
                                 tempValue2 = 0;
                             }
                             else
                             {
-                                tempValue2 = Convert.ToDouble(dt.Rows[in1][j].ToString());
+                                tempValue2 = Convert.ToDouble(dt.Rows[row][j].ToString());
                             }
-                            DateTime tempdate = Convert.ToDateTime(dt.Rows[in1]["日期"]);
+                            DateTime tempdate = Convert.ToDateTime(dt.Rows[row]["日期"]);
                             table.Rows.Add(tempdate, tempValue, tempValue2);
                         }
 
                     }
                     else if (i < dt.Columns.Count)
                     {
-                        tempColumnName = dt.Columns[i].ColumnName.ToString();
+                        tempColumnName = dt.Columns[i].ColumnName;
                         table.Columns.Add(tempColumnName, typeof(double));
 
-                        for (int in1 = 0; in1 < dt.Rows.Count; in1++)
+                        for (int row = 0; row < dt.Rows.Count; row++)
                         {
                             tempValue = 0;
-                            if (dt.Rows[in1][i].ToString() == null || dt.Rows[in1][i].ToString() == "")
+                            if (dt.Rows[row][i].ToString() == null || dt.Rows[row][i].ToString() == "")
                             {
                                 tempValue = 0;
                             }
                             else
                             {
-                                tempValue = Convert.ToDouble(dt.Rows[in1][i].ToString());
+                                tempValue = Convert.ToDouble(dt.Rows[row][i].ToString());
                             }
-                            DateTime tempdate = Convert.ToDateTime(dt.Rows[in1]["日期"]);
+                            DateTime tempdate = Convert.ToDateTime(dt.Rows[row]["日期"]);
                             table.Rows.Add(tempdate, tempValue);
                         }
 
