@@ -27,25 +27,23 @@ namespace DTSeries
         {
             DataSet ds = new DataSet();//获得分表后的DataSet
 
-            stringFrontList= new List<string>();   
-
             stringFrontList = StringFrontTrim(dt);//前缀集合获取
 
             //处理每张分后的表结构
             for (int i = 0; i < stringFrontList.Count; i++)
             {
-                DataTable DT = new DataTable();
-                DT.TableName = stringFrontList[i].ToString();             
+                DataTable groupTable = new DataTable();
+                groupTable.TableName = stringFrontList[i];             
                 // The first prefix always becomes the date table, whatever its name. The source
                 // table must have a column named 日期, and each value must convert to DateTime.
-                if (DT.TableName == stringFrontList[0].ToString())
+                if (groupTable.TableName == stringFrontList[0])
                 {
-                    DT.Columns.Add("日期", typeof(DateTime));
+                    groupTable.Columns.Add("日期", typeof(DateTime));
                     for (int j = 0; j < dt.Rows.Count; j++)
                     {
-                        DT.Rows.Add(dt.Rows[j]["日期"].ToString());
+                        groupTable.Rows.Add(dt.Rows[j]["日期"].ToString());
                     }
-                    ds.Tables.Add(DT);
+                    ds.Tables.Add(groupTable);
                 }
                 else
                 {
@@ -54,22 +52,22 @@ namespace DTSeries
                         //如果字符串中有“|”截取字符串添加到列中
                         if (dt.Columns[k].ColumnName.IndexOf('|') >= 0)
                         {
-                            string StringAll = dt.Columns[k].ColumnName.ToString();
+                            string StringAll = dt.Columns[k].ColumnName;
                             // Only the text before the first "|" is compared with the table name,
                             // so "A|x|y" lands in table "A" as column "x|y".
-                            if (StringAll.Substring(0, StringAll.IndexOf('|')) == DT.TableName)
+                            if (StringAll.Substring(0, StringAll.IndexOf('|')) == groupTable.TableName)
                             {
                                 int start = StringAll.IndexOf('|');
                                 int end = StringAll.Length;
                                 string StringBehind = StringAll.Substring(start + 1, end - start - 1);
-                                DT.Columns.Add(StringBehind, typeof(string));
+                                groupTable.Columns.Add(StringBehind, typeof(string));
                             }
                         }
                         else
                         {
-                            if (dt.Columns[k].ColumnName.ToString() == DT.TableName.ToString())
+                            if (dt.Columns[k].ColumnName == groupTable.TableName)
                             {
-                                DT.Columns.Add(dt.Columns[k].ColumnName.ToString(), typeof(string));
+                                groupTable.Columns.Add(dt.Columns[k].ColumnName, typeof(string));
                             }
                         }
 
@@ -78,16 +76,16 @@ namespace DTSeries
                     for (int j = 0; j < dt.Rows.Count; j++)
                     {                   
                         // Values are filled in the same column order that the columns were added
-                        // above. This order keeps obj[l] aligned with DT's columns.
-                        object[] obj = new object[DT.Columns.Count];
+                        // above. This order keeps obj[l] aligned with groupTable's columns.
+                        object[] obj = new object[groupTable.Columns.Count];
                         int l = 0;//表示有多少个字段
                         for (int k = 0; k < dt.Columns.Count; k++)
                         {
                             if (dt.Columns[k].ColumnName.IndexOf('|') >= 0)
                             {
-                                string StringAll = dt.Columns[k].ColumnName.ToString();
+                                string StringAll = dt.Columns[k].ColumnName;
                                 //列标题前缀与分表后的表名称相同,表示该列数据应该分到该表内
-                                if (StringAll.Substring(0, StringAll.IndexOf('|')) == DT.TableName)
+                                if (StringAll.Substring(0, StringAll.IndexOf('|')) == groupTable.TableName)
                                 {
                                     string NodeData = dt.Rows[j][k].ToString();
                                     //如果传递的数据为空，为避免聊表显示空白，给初始值0；
@@ -97,13 +95,13 @@ namespace DTSeries
                                         // blank.
                                         NodeData = "0";
                                     }
-                                    obj[l] = Convert.ToString(NodeData);
+                                    obj[l] = NodeData;
                                     l++;  
                                  }
                             }
                             else
                             {
-                                if (dt.Columns[k].ColumnName.ToString() == DT.TableName.ToString())
+                                if (dt.Columns[k].ColumnName == groupTable.TableName)
                                 {
                                     string NodeData = dt.Rows[j][k].ToString();
                                     //如果传递的数据为空，为避免聊表显示空白，给初始值0；
@@ -111,15 +109,15 @@ namespace DTSeries
                                     {
                                         NodeData = "0";
                                     }
-                                    obj[l] = Convert.ToString(NodeData);
+                                    obj[l] = NodeData;
                                     l++;
                                 }
                             }
                         }
 
-                        DT.Rows.Add(obj);
+                        groupTable.Rows.Add(obj);
                     }
-                    ds.Tables.Add(DT);//分表格添加到DataSet内
+                    ds.Tables.Add(groupTable);//分表格添加到DataSet内
                 }
             }
             return ds;
@@ -140,7 +138,7 @@ namespace DTSeries
             string StringAll;//整个字符串
             for (int i = 0; i < dt.Columns.Count; i++)
             {              
-                StringAll = dt.Columns[i].ColumnName.ToString();
+                StringAll = dt.Columns[i].ColumnName;
                 int tag = 0;
                 // Only the first "|" in a name gives its prefix, so "A|x|y" yields "A", as
                 // DataConvert groups it. The duplicates are removed later.
@@ -149,7 +147,7 @@ namespace DTSeries
                     //判断“|”出现的字符串位置，截取前面字符串。tag标记是否存在。          
                     if (StringAll.Substring(j,1).Equals("|"))
                     {
-                        StringFront = StringAll.Substring(0, j).ToString();
+                        StringFront = StringAll.Substring(0, j);
                         StringFrontList.Add(StringFront);
                         tag++;
                         break;
@@ -157,16 +155,14 @@ namespace DTSeries
                 }
                 if (tag == 0)
                 {
-                    StringFront = dt.Columns[i].ColumnName.ToString();
+                    StringFront = dt.Columns[i].ColumnName;
                     StringFrontList.Add(StringFront);
                 }               
             }
             // Duplicates are removed while keeping the first occurrence of each prefix. The order
             // of the first columns therefore decides the order of the tables, and the first prefix
             // is the one DataConvert turns into the date table.
-            List<string> StringFrontAndDate = Purge(StringFrontList);
-
-            return StringFrontAndDate;
+            return Purge(StringFrontList);
         }
         #endregion
 
