@@ -90,7 +90,7 @@ namespace DTSeries
         }
 
         /// <summary>
-        /// Shows the row whose 日期 is nearest the date: label j of datal[i] takes column j of
+        /// Shows the row whose 日期 is nearest the date: label j of datalists[i] takes column j of
         /// grouped table i in that row.
         /// </summary>
         private void ShowRow(table list, DataSet data, double date)
@@ -114,7 +114,7 @@ namespace DTSeries
                 for (int j = 0; j < data.Tables[i].Columns.Count; j++)
                 {
                     object value = data.Tables[i].Rows[row][j];
-                    list.datal[i][j].Text = value is DateTime ? ((DateTime)value).ToString("yyyy-M-d") : value.ToString();
+                    list.datalists[i][j].Text = value is DateTime ? ((DateTime)value).ToString("yyyy-M-d") : value.ToString();
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace DTSeries
         List<Label> namelist;//字段名称的集合
         public List<Label> datalist;//数据信息的集合
         Label tablename;//每个表的名称标签
-        public List<List<Label>> datal;//全部表数据信息总集合
+        public List<List<Label>> datalists;//全部表数据信息总集合
 
 
         /// <summary>
@@ -40,9 +40,9 @@ namespace DTSeries
         {
             // Row index where this table's block starts; each table takes one name row plus one
             // row per column, so blocks follow each other without gaps.
-            int num;//表格行数
+            int startRow;//表格行数
             //表格行数，不把要显示的第一行显示出来，因此不计数
-            num = tableLayoutPanel1.RowCount;
+            startRow = tableLayoutPanel1.RowCount;
         
             //表格行数设计
             tableLayoutPanel1.RowCount =tableLayoutPanel1.RowCount + dt.Columns.Count+1;
@@ -59,7 +59,7 @@ namespace DTSeries
             tablename = new Label();    
             // Adding the label to the panel first gives it a Parent, which the Size line below
             // reads.
-            this.tableLayoutPanel1.Controls.Add(tablename, 0, num);
+            this.tableLayoutPanel1.Controls.Add(tablename, 0, startRow);
             tablename.BackColor = tablecolor;
             tablename.Location = new System.Drawing.Point(0, 1);
             tablename.Size = new System.Drawing.Size(tablename.Parent.Width, tablename.Parent.Height);
@@ -73,7 +73,7 @@ namespace DTSeries
             this.tableLayoutPanel1.SetColumnSpan(this.tablename, 2);        
             tablename.TextAlign = ContentAlignment.MiddleCenter;      
             tablename.ForeColor = System.Drawing.Color.Red;
-            tablename.Text =dt.TableName.ToString();
+            tablename.Text =dt.TableName;
 
             //创建字段名称的label
             int n = 0;      
@@ -83,8 +83,8 @@ namespace DTSeries
             for (int j = 0; j < dt.Columns.Count; j++)
             {
                 namelabel = new Label();
-                namelabel.Text = dt.Columns[j].ColumnName.ToString();
-                n = num + 1 + j;
+                namelabel.Text = dt.Columns[j].ColumnName;
+                n = startRow + 1 + j;
                 // Field names go in column 0, one row below the title per column, in the order the
                 // columns appear in the table.
                 this.tableLayoutPanel1.Controls.Add(namelabel, 0, n);
@@ -118,7 +118,7 @@ namespace DTSeries
                 {
                     datalabel.Text = dt.Rows[0][j].ToString();
                 }
-                n = num + 1 + j;
+                n = startRow + 1 + j;
                 this.tableLayoutPanel1.Controls.Add(datalabel, 1, n);              
                 datalabel.BackColor = tablecolor;
                 datalabel.Dock = DockStyle.Fill;
@@ -132,9 +132,9 @@ namespace DTSeries
                 datalabel.ForeColor = System.Drawing.Color.Black;
                 datalist.Add(datalabel);
             }
-            // One list of value labels per table, in table order, so datal[i] matches
+            // One list of value labels per table, in table order, so datalists[i] matches
             // ds.Tables[i].
-            datal.Add(datalist);//每个表格数据的集合
+            datalists.Add(datalist);//每个表格数据的集合
         }
         #endregion
 
@@ -150,7 +150,7 @@ namespace DTSeries
             tablecolor[0] = Color.LightSteelBlue;
             tablecolor[1] = Color.GhostWhite;
             //每个表格
-            datal = new List<List<Label>>();
+            datalists = new List<List<Label>>();
             for (int i = 0; i < ds.Tables.Count; i++)
             {
                 // Even-indexed tables, including the first date table, get GhostWhite and odd ones

@@ -125,9 +125,9 @@ namespace DTSeries.Tests
             int row = Enumerable.Range(0, 5).OrderBy(r => Math.Abs(TestHost.Dates[r].ToOADate() - date)).First();
             Assert.NotEqual(0, row);
             table left = List(together, DockStyle.Left);
-            Assert.Equal(TestHost.Dates[row].ToString("yyyy-M-d"), left.datal[0][0].Text);
-            Assert.Equal(new[] { "L" + row + "0", "L" + row + "1" }, left.datal[1].Select(l => l.Text));
-            Assert.Equal("R" + row + "1", List(together, DockStyle.Right).datal[2][0].Text);
+            Assert.Equal(TestHost.Dates[row].ToString("yyyy-M-d"), left.datalists[0][0].Text);
+            Assert.Equal(new[] { "L" + row + "0", "L" + row + "1" }, left.datalists[1].Select(l => l.Text));
+            Assert.Equal("R" + row + "1", List(together, DockStyle.Right).datalists[2][0].Text);
         }
     }
 }
