@@ -65,9 +65,7 @@ namespace DTSeries
             tablename.Size = new System.Drawing.Size(tablename.Parent.Width, tablename.Parent.Height);
             tablename.Margin = new Padding(0, 0, 0, 0);
             tablename.Dock = DockStyle.Fill;     
-            tablename.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                        | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
+            tablename.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             // The name label spans both columns, so the block's first row is a single centred
             // title.
             this.tableLayoutPanel1.SetColumnSpan(this.tablename, 2);        
@@ -93,9 +91,7 @@ namespace DTSeries
                 namelabel.Location = new System.Drawing.Point(0, 1);
                 namelabel.Size = new System.Drawing.Size(tablename.Parent.Width, tablename.Parent.Height);
                 namelabel.Margin = new Padding(0, 0, 0, 0);            
-                namelabel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                                        | System.Windows.Forms.AnchorStyles.Left)
-                                        | System.Windows.Forms.AnchorStyles.Right)));
+                namelabel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                 namelabel.TextAlign = ContentAlignment.MiddleCenter;           
                 namelabel.ForeColor = System.Drawing.Color.Black;               
                 namelist.Add(namelabel);
@@ -125,9 +121,7 @@ namespace DTSeries
                 datalabel.Location = new System.Drawing.Point(0, 1);
                 datalabel.Size = new System.Drawing.Size(tablename.Parent.Width, tablename.Parent.Height);
                 datalabel.Margin = new Padding(0, 0, 0, 0);                         
-                datalabel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                                        | System.Windows.Forms.AnchorStyles.Left)
-                                        | System.Windows.Forms.AnchorStyles.Right)));              
+                datalabel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;              
                 datalabel.TextAlign = ContentAlignment.MiddleLeft;
                 datalabel.ForeColor = System.Drawing.Color.Black;
                 datalist.Add(datalabel);
